@@ -1,0 +1,72 @@
+namespace SnapRec {
+    using System;
+    using System.Runtime.InteropServices;
+    using System.Runtime.CompilerServices;
+    
+    
+    /// <summary>
+    /// Service object that raises the _ICyleDorEvents events. ComSourceInterfaces exposes those
+    /// events to .NET subscribers through _ICyleDorEvents_Event.
+    /// </summary>
+    [ComImport()]
+    [Guid("71E9BEF1-150A-4FCB-B8EF-0D0311C33FD6")]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
+    [ClassInterface(ClassInterfaceType.None)]
+    [ComSourceInterfaces(typeof(_ICyleDorEvents))]
+    public class CCyleDorClass : ICyleDor, CCyleDor, _ICyleDorEvents_Event, ICyleDorPrivate {
+        
+        /// <summary>
+        /// TypeLibFunc 64 hides these Fire methods from type-library browsers; they trigger the
+        /// matching events for subscribers.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [DispId(7)]
+        [TypeLibFunc(((short)(64)))]
+        public virtual extern void FireDeviceChanged();
+        
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [DispId(8)]
+        [TypeLibFunc(((short)(64)))]
+        public virtual extern void FireJobImminent([In()] [MarshalAs(UnmanagedType.Interface)] CRecordJob pRecordJob);
+        
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [DispId(9)]
+        [TypeLibFunc(((short)(64)))]
+        public virtual extern void FireJobStarted([In()] [MarshalAs(UnmanagedType.Interface)] CRecordJob pRecordJob);
+        
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [TypeLibFunc(((short)(64)))]
+        [DispId(10)]
+        public virtual extern void FireJobEnded([In()] [MarshalAs(UnmanagedType.Interface)] CRecordJob pRecordJob);
+        
+        /// <summary>
+        /// Reports a list-level change through JobEvent. Per-job changes go through FireJobChanged
+        /// with a JobChange value.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [TypeLibFunc(((short)(64)))]
+        [DispId(13)]
+        public virtual extern void FireJobListChanged([In()] JobEvent je);
+        
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [DispId(16)]
+        [TypeLibFunc(((short)(64)))]
+        public virtual extern void FireJobChanged([In()] [MarshalAs(UnmanagedType.Interface)] CRecordJob pRecordJob, [In()] JobChange jc);
+        
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [TypeLibFunc(((short)(64)))]
+        [DispId(18)]
+        public virtual extern void FireNewPreviewMetadata([In()] [MarshalAs(UnmanagedType.BStr)] string bstrMeta);
+        
+        /// <summary>
+        /// This member and CleanUpCyleDorTempFiles carry no DispId, so they are reachable only
+        /// through the vtable.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [DispId(20)]
+        public virtual extern void StopService();
+        
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void CleanUpCyleDorTempFiles();
+    }
+}
