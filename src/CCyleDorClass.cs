@@ -68,5 +68,50 @@ namespace SnapRec {
         
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void CleanUpCyleDorTempFiles();
+        
+        /// <summary>
+        /// _ICyleDorEvents_Event members; the runtime routes them to _ICyleDorEvents_EventProvider.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void add_NewPreviewMetadata(_ICyleDorEvents_NewPreviewMetadataEventHandler AddHandler);
+        
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void remove_NewPreviewMetadata(_ICyleDorEvents_NewPreviewMetadataEventHandler RemoveHandler);
+        
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void add_JobChanged(_ICyleDorEvents_JobChangedEventHandler AddHandler);
+        
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void remove_JobChanged(_ICyleDorEvents_JobChangedEventHandler RemoveHandler);
+        
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void add_JobListChanged(_ICyleDorEvents_JobListChangedEventHandler AddHandler);
+        
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void remove_JobListChanged(_ICyleDorEvents_JobListChangedEventHandler RemoveHandler);
+        
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void add_JobEnded(_ICyleDorEvents_JobEndedEventHandler AddHandler);
+        
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void remove_JobEnded(_ICyleDorEvents_JobEndedEventHandler RemoveHandler);
+        
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void add_JobStarted(_ICyleDorEvents_JobStartedEventHandler AddHandler);
+        
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void remove_JobStarted(_ICyleDorEvents_JobStartedEventHandler RemoveHandler);
+        
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void add_JobImminent(_ICyleDorEvents_JobImminentEventHandler AddHandler);
+        
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void remove_JobImminent(_ICyleDorEvents_JobImminentEventHandler RemoveHandler);
+        
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void add_DeviceChange(_ICyleDorEvents_DeviceChangeEventHandler AddHandler);
+        
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void remove_DeviceChange(_ICyleDorEvents_DeviceChangeEventHandler RemoveHandler);
     }
 }

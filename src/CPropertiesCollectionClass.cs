@@ -43,7 +43,7 @@ namespace SnapRec {
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(7)]
-        public virtual extern uint Next([In()] uint celt, [In()] [MarshalAs(UnmanagedType.Struct)] ref object rgvar);
+        public virtual extern uint Next([In()] uint celt, [In(), Out()] [MarshalAs(UnmanagedType.Struct)] ref object rgvar);
         
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(8)]

@@ -49,7 +49,7 @@ namespace SnapRec {
         /// </returns>
         [DispId(7)]
         [MethodImpl(MethodImplOptions.InternalCall)]
-        uint Next([In] uint celt, [In, MarshalAs(UnmanagedType.Struct)] ref object rgvar);
+        uint Next([In] uint celt, [In, Out, MarshalAs(UnmanagedType.Struct)] ref object rgvar);
         /// <summary>
         /// DevicesCollection.Skip method
         /// </summary>

@@ -226,7 +226,7 @@ namespace SnapRec {
     /// </summary>
     [System.Runtime.InteropServices.DispIdAttribute(7)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    public virtual extern uint Next([System.Runtime.InteropServices.InAttribute()] uint celt, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)] ref object rgvar);
+    public virtual extern uint Next([System.Runtime.InteropServices.InAttribute()] uint celt, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.OutAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)] ref object rgvar);
     
     [System.Runtime.InteropServices.DispIdAttribute(8)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]

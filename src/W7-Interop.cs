@@ -48,7 +48,7 @@ namespace SnapRec
         /// </summary>
         [MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [DispIdAttribute(7)]
-        uint Next([In()] uint celt, [MarshalAs(UnmanagedType.Struct), In()] ref object rgvar);
+        uint Next([In()] uint celt, [MarshalAs(UnmanagedType.Struct), In(), Out()] ref object rgvar);
         
         /// <summary>
         /// Advances the shared cursor used by Next. Reset moves it back to the start.
@@ -124,7 +124,7 @@ namespace SnapRec
         
         [MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [DispIdAttribute(7)]
-        uint Next([In()] uint celt, [MarshalAs(UnmanagedType.Struct), In()] ref object rgvar);
+        uint Next([In()] uint celt, [MarshalAs(UnmanagedType.Struct), In(), Out()] ref object rgvar);
         
         [MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [DispIdAttribute(8)]
