@@ -23,15 +23,24 @@ namespace SnapRec.Tests
         [Fact]
         public void EachEventReachesItsHandlerWithItsArguments()
         {
+            var job = new CRecordJobClass();
+            var server = Events.Server<RecordJob>(job);
             events.add_NewPreviewMetadata(m => got.Add(m));
-            events.add_JobChanged((j, c) => got.Add(c));
+            events.add_JobChanged((j, c) => got.Add(new object[] { j, c }));
             events.add_JobListChanged(e => got.Add(e));
+            events.add_JobEnded(j => got.Add(new object[] { "ended", j }));
+            events.add_JobStarted(j => got.Add(new object[] { "started", j }));
+            events.add_JobImminent(j => got.Add(new object[] { "imminent", j }));
             events.add_DeviceChange(() => got.Add("device"));
             service.FireNewPreviewMetadata("Station 7: 101.1");
-            service.FireJobChanged(null, JobChange.JobSkipped);
+            service.FireJobChanged(job, JobChange.JobSkipped);
             service.FireJobListChanged(JobEvent.JobListLoaded);
+            service.FireJobEnded(job);
+            service.FireJobStarted(job);
+            service.FireJobImminent(job);
             service.FireDeviceChanged();
-            Assert.Equal(new object[] { "Station 7: 101.1", JobChange.JobSkipped, JobEvent.JobListLoaded, "device" }, got);
+            Assert.Equal(new object[] { "Station 7: 101.1", new object[] { server, JobChange.JobSkipped }, JobEvent.JobListLoaded,
+                new object[] { "ended", server }, new object[] { "started", server }, new object[] { "imminent", server }, "device" }, got);
         }
 
         [Fact]
