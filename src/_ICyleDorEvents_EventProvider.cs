@@ -91,6 +91,12 @@ namespace SnapRec
             System.Threading.Monitor.Enter(this);
             try
             {
+                // The list is null before the first add and after the last removal, when no
+                // handler can match.
+                if (this.m_aEventSinkHelpers == null)
+                {
+                    return;
+                }
                 // count is read once. This is safe because every path that removes an item breaks
                 // out of the loop at once.
                 int count = this.m_aEventSinkHelpers.Count;
@@ -162,6 +168,10 @@ namespace SnapRec
             System.Threading.Monitor.Enter(this);
             try
             {
+                if (this.m_aEventSinkHelpers == null)
+                {
+                    return;
+                }
                 int count = this.m_aEventSinkHelpers.Count;
                 for (int num = 0; num < count; num++)
                 {
@@ -219,6 +229,10 @@ namespace SnapRec
             System.Threading.Monitor.Enter(this);
             try
             {
+                if (this.m_aEventSinkHelpers == null)
+                {
+                    return;
+                }
                 int count = this.m_aEventSinkHelpers.Count;
                 for (int num = 0; num < count; num++)
                 {
@@ -275,6 +289,10 @@ namespace SnapRec
             System.Threading.Monitor.Enter(this);
             try
             {
+                if (this.m_aEventSinkHelpers == null)
+                {
+                    return;
+                }
                 int count = this.m_aEventSinkHelpers.Count;
                 for (int num = 0; num < count; num++)
                 {
@@ -331,6 +349,10 @@ namespace SnapRec
             System.Threading.Monitor.Enter(this);
             try
             {
+                if (this.m_aEventSinkHelpers == null)
+                {
+                    return;
+                }
                 int count = this.m_aEventSinkHelpers.Count;
                 for (int num = 0; num < count; num++)
                 {
@@ -387,6 +409,10 @@ namespace SnapRec
             System.Threading.Monitor.Enter(this);
             try
             {
+                if (this.m_aEventSinkHelpers == null)
+                {
+                    return;
+                }
                 int count = this.m_aEventSinkHelpers.Count;
                 for (int num = 0; num < count; num++)
                 {
@@ -443,6 +469,10 @@ namespace SnapRec
             System.Threading.Monitor.Enter(this);
             try
             {
+                if (this.m_aEventSinkHelpers == null)
+                {
+                    return;
+                }
                 int count = this.m_aEventSinkHelpers.Count;
                 for (int num = 0; num < count; num++)
                 {

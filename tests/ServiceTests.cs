@@ -61,9 +61,10 @@ namespace SnapRec.Tests
         }
 
         [Fact]
-        public void RemovingTheLastHandlerReleasesTheConnectionUntilTheNextAdd()
+        public void RemovingAnUnknownOrTheLastHandlerReleasesTheConnectionUntilTheNextAdd()
         {
             _ICyleDorEvents_JobListChangedEventHandler handler = e => got.Add(e);
+            events.remove_JobListChanged(handler);
             events.add_JobListChanged(handler);
             events.remove_JobListChanged(handler);
             Assert.Equal(0, server.SinkCount);
