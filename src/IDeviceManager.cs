@@ -43,11 +43,11 @@ namespace SnapRec {
         /// [in, MarshalAs(UnmanagedType.Interface)] CRecordJob* pRecordJob
         /// </param>
         /// <param name="ppVal">
-        /// [in, MarshalAs(UnmanagedType.Interface)] CDevicesCollection** ppVal
+        /// [in, out, MarshalAs(UnmanagedType.Interface)] CDevicesCollection** ppVal
         /// </param>
         [DispId(5)]
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void GetCompatibleDevices([In, MarshalAs(UnmanagedType.Interface)] CRecordJob pRecordJob, [In, MarshalAs(UnmanagedType.Interface)] CDevicesCollection ppVal);
+        void GetCompatibleDevices([In, MarshalAs(UnmanagedType.Interface)] CRecordJob pRecordJob, [In, Out, MarshalAs(UnmanagedType.Interface)] ref CDevicesCollection ppVal);
         /// <summary>
         /// DeviceManager.GetDeviceAvailable method
         /// </summary>

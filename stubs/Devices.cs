@@ -104,8 +104,10 @@ namespace SnapRec.Stubs
             Server.Service.FireDeviceChanged();
         }
 
-        public void GetCompatibleDevices(CRecordJob pRecordJob, CDevicesCollection ppVal)
+        /// <summary>Adds the compatible devices to the caller's collection, or to a new one handed back.</summary>
+        public void GetCompatibleDevices(CRecordJob pRecordJob, ref CDevicesCollection ppVal)
         {
+            ppVal = ppVal ?? new DevicesCollection();
             foreach (var device in Server.Bound.Where(d => d.Name == ((RecordJob)pRecordJob).Device))
                 ppVal.Add(device);
         }

@@ -177,8 +177,8 @@ namespace SnapRec.Tests
             manager.GetDeviceAvailable(lineIn, out free);
             Assert.True(free);
 
-            var compatible = new CDevicesCollectionClass();
-            manager.GetCompatibleDevices(job, compatible);
+            CDevicesCollection compatible = null;
+            manager.GetCompatibleDevices(job, ref compatible);
             object device = null;
             Assert.Equal(1u, compatible.Next(1, ref device));
             Assert.Same(Events.Server<Device>(lineIn), device);
