@@ -6,19 +6,20 @@ namespace SnapRec
 {
     /// <summary>
     /// Each add_ or remove_ pair backs one event. All events share one connection point, which is
-    /// looked up on the first add and released when the last subscription of any kind is removed.
+    /// looked up on the first add and released when the last subscription of any kind is removed,
+    /// or at Dispose.
     /// </summary>
     internal sealed class _ICyleDorEvents_EventProvider : SnapRec._ICyleDorEvents_Event, System.IDisposable
     {
         private UCOMIConnectionPointContainer m_ConnectionPointContainer;
         /// <summary>
         /// This list holds one sink helper per subscription, across all event types. It is null
-        /// after the last removal until Init runs again.
+        /// after the last removal or Dispose until Init runs again.
         /// </summary>
         private System.Collections.ArrayList m_aEventSinkHelpers;
         /// <summary>
-        /// A null value means not yet connected, or released after the last removal. Every add_
-        /// method checks for it and calls Init.
+        /// A null value means not yet connected, or released after the last removal or Dispose.
+        /// Every add_ method checks for it and calls Init.
         /// </summary>
         private UCOMIConnectionPoint m_ConnectionPoint;
         /// <summary>
@@ -507,11 +508,29 @@ namespace SnapRec
             this.m_ConnectionPointContainer = (UCOMIConnectionPointContainer)container;
         }
         /// <summary>
-        /// This only suppresses finalization. Advised sinks stay connected until their handlers are
-        /// removed.
+        /// Unadvises every sink that is still connected and releases the connection point, then
+        /// suppresses finalization.
         /// </summary>
         public void Dispose()
         {
+            System.Threading.Monitor.Enter(this);
+            try
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    foreach (SnapRec._ICyleDorEvents_SinkHelper _ICyleDorEvents_SinkHelper in this.m_aEventSinkHelpers)
+                    {
+                        this.m_ConnectionPoint.Unadvise(_ICyleDorEvents_SinkHelper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
             System.GC.SuppressFinalize(this);
         }
     }
