@@ -16,26 +16,26 @@ namespace SnapRec {
     public class CCyleDorClass : ICyleDor, CCyleDor, _ICyleDorEvents_Event, ICyleDorPrivate {
         
         /// <summary>
-        /// TypeLibFunc 64 hides these Fire methods from type-library browsers; they trigger the
-        /// matching events for subscribers.
+        /// TypeLibFuncFlags.FHidden hides these Fire methods from type-library browsers; they trigger
+        /// the matching events for subscribers.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(7)]
-        [TypeLibFunc(((short)(64)))]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         public virtual extern void FireDeviceChanged();
         
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(8)]
-        [TypeLibFunc(((short)(64)))]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         public virtual extern void FireJobImminent([In()] [MarshalAs(UnmanagedType.Interface)] CRecordJob pRecordJob);
         
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(9)]
-        [TypeLibFunc(((short)(64)))]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         public virtual extern void FireJobStarted([In()] [MarshalAs(UnmanagedType.Interface)] CRecordJob pRecordJob);
         
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        [TypeLibFunc(((short)(64)))]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [DispId(10)]
         public virtual extern void FireJobEnded([In()] [MarshalAs(UnmanagedType.Interface)] CRecordJob pRecordJob);
         
@@ -44,17 +44,17 @@ namespace SnapRec {
         /// with a JobChange value.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        [TypeLibFunc(((short)(64)))]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [DispId(13)]
         public virtual extern void FireJobListChanged([In()] JobEvent je);
         
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(16)]
-        [TypeLibFunc(((short)(64)))]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         public virtual extern void FireJobChanged([In()] [MarshalAs(UnmanagedType.Interface)] CRecordJob pRecordJob, [In()] JobChange jc);
         
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        [TypeLibFunc(((short)(64)))]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [DispId(18)]
         public virtual extern void FireNewPreviewMetadata([In()] [MarshalAs(UnmanagedType.BStr)] string bstrMeta);
         

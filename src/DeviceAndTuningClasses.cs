@@ -5,7 +5,7 @@ namespace SnapRec {
     /// <summary>
     /// CyledorrDevice Implementation Class
     /// </summary>
-    [TypeLibType(((short)(18)))]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FCanCreate)]
     [Guid("4C752DB3-F58C-4F7A-9A33-2C80EE9AAA41")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport()]
@@ -70,7 +70,7 @@ namespace SnapRec {
     /// <summary>
     /// TVTunerDevice Implementation Class
     /// </summary>
-    [TypeLibType(((short)(18)))]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FCanCreate)]
     [Guid("D8EF908A-DFBB-4E9E-9DC8-0223BDCA5BDA")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport()]
@@ -112,7 +112,7 @@ namespace SnapRec {
     /// <summary>
     /// Tuning Implementation Class
     /// </summary>
-    [TypeLibType(((short)(2)))]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("E12B5B8C-0C37-4ED4-AAE0-5A1A1C9411F8")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport()]
@@ -148,7 +148,7 @@ namespace SnapRec {
     /// <summary>
     /// WebRadioDevice Implementation Class
     /// </summary>
-    [TypeLibType(((short)(18)))]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FCanCreate)]
     [Guid("ADEBB232-F58C-4F7A-9A33-2C80ABCAAA44")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport()]

@@ -5,7 +5,7 @@ namespace SnapRec {
     /// <summary>
     /// ASxDevice Interface
     /// </summary>
-    [TypeLibType(((short)(4160)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     [Guid("C6C3BF59-B719-416E-816E-52E224BA692F")]
     [ComImport()]
     public interface IASxDevice : IRadioDevice {

@@ -7,7 +7,7 @@ namespace SnapRec {
     /// </summary>
     [ComImport()]
     [Guid("1A270D59-86D4-4BBE-B93C-C87F7D4550F0")]
-    [TypeLibType(((short)(4160)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     public interface IDeviceManager {
         /// <summary>
         /// DeviceManager.GetDevice method

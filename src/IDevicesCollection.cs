@@ -7,7 +7,7 @@ namespace SnapRec {
     /// DevicesCollection Interface
     /// </summary>
     [ComImport()]
-    [TypeLibType(((short)(4160)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     [Guid("3495D8B7-1CBC-4DDF-B923-4D113204527D")]
     public interface IDevicesCollection : IEnumerable {
         /// <summary>
