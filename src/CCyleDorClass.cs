@@ -59,8 +59,8 @@ namespace SnapRec {
         public virtual extern void FireNewPreviewMetadata([In()] [MarshalAs(UnmanagedType.BStr)] string bstrMeta);
         
         /// <summary>
-        /// This member and CleanUpCyleDorTempFiles carry no DispId, so they are reachable only
-        /// through the vtable.
+        /// CleanUpCyleDorTempFiles, below, carries no DispId, so it is reachable only through the
+        /// vtable.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(20)]
