@@ -36,7 +36,7 @@ namespace SnapRec {
         
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(5)]
-        public virtual extern void Remove([In()] [MarshalAs(UnmanagedType.BStr)] string batrName);
+        public virtual extern void Remove([In()] [MarshalAs(UnmanagedType.BStr)] string bstrName);
         
         /// <summary>
         /// Fetches up to celt items into rgvar and returns the number actually fetched.

@@ -39,7 +39,7 @@ namespace SnapRec
         
         [MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [DispIdAttribute(5)]
-        void Remove([MarshalAs(UnmanagedType.BStr), In()] string batrName);
+        void Remove([MarshalAs(UnmanagedType.BStr), In()] string bstrName);
         
         /// <summary>
         /// Returns the count actually fetched, which can be less than celt when the enumeration

@@ -50,9 +50,9 @@ namespace SnapRec.Stubs
                 Items[index] = property;
         }
 
-        public void Remove(string batrName)
+        public void Remove(string bstrName)
         {
-            Items.RemoveAll(p => p.Key == batrName);
+            Items.RemoveAll(p => p.Key == bstrName);
         }
 
         protected override object Item(KeyValuePair<string, string> item)
