@@ -51,14 +51,14 @@ namespace SnapRec {
         /// <summary>
         /// DeviceManager.GetDeviceAvailable method
         /// </summary>
-        /// <param name="pRecordJob">
-        /// [in, MarshalAs(UnmanagedType.Interface)] IRadioDevice* pRecordJob
+        /// <param name="pRadioDevice">
+        /// [in, MarshalAs(UnmanagedType.Interface)] IRadioDevice* pRadioDevice
         /// </param>
         /// <param name="pvbFree">
         /// VARIANT_BOOL* pvbFree
         /// </param>
         [DispId(6)]
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void GetDeviceAvailable([In, MarshalAs(UnmanagedType.Interface)] IRadioDevice pRecordJob, out bool pvbFree);
+        void GetDeviceAvailable([In, MarshalAs(UnmanagedType.Interface)] IRadioDevice pRadioDevice, out bool pvbFree);
     }
 }

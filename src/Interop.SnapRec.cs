@@ -184,7 +184,7 @@ namespace SnapRec {
     
     [System.Runtime.InteropServices.DispIdAttribute(6)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    public virtual extern void GetDeviceAvailable([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] SnapRec.IRadioDevice pRecordJob, out bool pvbFree);
+    public virtual extern void GetDeviceAvailable([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] SnapRec.IRadioDevice pRadioDevice, out bool pvbFree);
   }
   
   /// <summary>

@@ -112,9 +112,9 @@ namespace SnapRec.Stubs
                 ppVal.Add(device);
         }
 
-        public void GetDeviceAvailable(IRadioDevice pRecordJob, out bool pvbFree)
+        public void GetDeviceAvailable(IRadioDevice pRadioDevice, out bool pvbFree)
         {
-            pvbFree = !Server.Lent.ContainsKey((Device)pRecordJob);
+            pvbFree = !Server.Lent.ContainsKey((Device)pRadioDevice);
         }
 
         /// <summary>A bound device of that name that is free, or null.</summary>
