@@ -28,7 +28,7 @@ namespace SnapRec
         /// </summary>
         private void Init()
         {
-            UCOMIConnectionPoint tableValue;
+            UCOMIConnectionPoint connectionPoint;
             Guid guid;
             // This is the interface identifier of the event interface. It must match what the
             // component exposes, or FindConnectionPoint fails.
@@ -53,8 +53,8 @@ namespace SnapRec
 			});
             // A failure HRESULT surfaces as an exception here, before m_ConnectionPoint is set, so
             // the field stays null and the next add tries again.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out tableValue);
-            this.m_ConnectionPoint = (UCOMIConnectionPoint)tableValue;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out connectionPoint);
+            this.m_ConnectionPoint = connectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         public void add_NewPreviewMetadata(SnapRec._ICyleDorEvents_NewPreviewMetadataEventHandler AddHandler)
