@@ -70,16 +70,16 @@ namespace SnapRec
                 {
                     this.Init();
                 }
-                SnapRec._ICyleDorEvents_SinkHelper _ICyleDorEvents_SinkHelper = new SnapRec._ICyleDorEvents_SinkHelper();
+                SnapRec._ICyleDorEvents_SinkHelper sinkHelper = new SnapRec._ICyleDorEvents_SinkHelper();
                 int dwCookie;
                 // Each handler gets its own sink and its own Advise cookie, and the cookie is kept
                 // for Unadvise. If Advise throws, the helper is never added to the list.
-                this.m_ConnectionPoint.Advise(_ICyleDorEvents_SinkHelper, out dwCookie);
-                _ICyleDorEvents_SinkHelper.m_dwCookie = dwCookie;
-                _ICyleDorEvents_SinkHelper.m_NewPreviewMetadataDelegate = AddHandler;
+                this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+                sinkHelper.m_dwCookie = dwCookie;
+                sinkHelper.m_NewPreviewMetadataDelegate = AddHandler;
                 // The helper is added to the list only after Advise succeeded, so every listed
                 // helper holds a live cookie.
-                this.m_aEventSinkHelpers.Add(_ICyleDorEvents_SinkHelper);
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
             {
@@ -101,19 +101,19 @@ namespace SnapRec
                 // count is read once. This is safe because every path that removes an item breaks
                 // out of the loop at once.
                 int count = this.m_aEventSinkHelpers.Count;
-                for (int num = 0; num < count; num++)
+                for (int index = 0; index < count; index++)
                 {
-                    SnapRec._ICyleDorEvents_SinkHelper _ICyleDorEvents_SinkHelper = (SnapRec._ICyleDorEvents_SinkHelper)this.m_aEventSinkHelpers[num];
+                    SnapRec._ICyleDorEvents_SinkHelper sinkHelper = (SnapRec._ICyleDorEvents_SinkHelper)this.m_aEventSinkHelpers[index];
                     // Helpers created for other events leave this field null, so the null check
                     // skips them. Delegate equality matches the first helper added for an equal
                     // handler. A handler that was added twice needs two removes, and an unknown
                     // handler is ignored.
-                    if (_ICyleDorEvents_SinkHelper.m_NewPreviewMetadataDelegate != null && _ICyleDorEvents_SinkHelper.m_NewPreviewMetadataDelegate == RemoveHandler)
+                    if (sinkHelper.m_NewPreviewMetadataDelegate != null && sinkHelper.m_NewPreviewMetadataDelegate == RemoveHandler)
                     {
                         // The helper leaves the list before Unadvise. If Unadvise throws, the list
                         // no longer holds that cookie.
-                        this.m_aEventSinkHelpers.RemoveAt(num);
-                        this.m_ConnectionPoint.Unadvise(_ICyleDorEvents_SinkHelper.m_dwCookie);
+                        this.m_aEventSinkHelpers.RemoveAt(index);
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                         // count still holds the size from before RemoveAt. A value above 1 means
                         // other handlers remain, so the shared connection point is kept. For
                         // example, with 3 subscriptions, removing one leaves 2 and stops here.
@@ -148,12 +148,12 @@ namespace SnapRec
                 {
                     this.Init();
                 }
-                SnapRec._ICyleDorEvents_SinkHelper _ICyleDorEvents_SinkHelper = new SnapRec._ICyleDorEvents_SinkHelper();
+                SnapRec._ICyleDorEvents_SinkHelper sinkHelper = new SnapRec._ICyleDorEvents_SinkHelper();
                 int dwCookie;
-                this.m_ConnectionPoint.Advise(_ICyleDorEvents_SinkHelper, out dwCookie);
-                _ICyleDorEvents_SinkHelper.m_dwCookie = dwCookie;
-                _ICyleDorEvents_SinkHelper.m_JobChangedDelegate = AddHandler;
-                this.m_aEventSinkHelpers.Add(_ICyleDorEvents_SinkHelper);
+                this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+                sinkHelper.m_dwCookie = dwCookie;
+                sinkHelper.m_JobChangedDelegate = AddHandler;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
             {
@@ -174,13 +174,13 @@ namespace SnapRec
                     return;
                 }
                 int count = this.m_aEventSinkHelpers.Count;
-                for (int num = 0; num < count; num++)
+                for (int index = 0; index < count; index++)
                 {
-                    SnapRec._ICyleDorEvents_SinkHelper _ICyleDorEvents_SinkHelper = (SnapRec._ICyleDorEvents_SinkHelper)this.m_aEventSinkHelpers[num];
-                    if (_ICyleDorEvents_SinkHelper.m_JobChangedDelegate != null && _ICyleDorEvents_SinkHelper.m_JobChangedDelegate == RemoveHandler)
+                    SnapRec._ICyleDorEvents_SinkHelper sinkHelper = (SnapRec._ICyleDorEvents_SinkHelper)this.m_aEventSinkHelpers[index];
+                    if (sinkHelper.m_JobChangedDelegate != null && sinkHelper.m_JobChangedDelegate == RemoveHandler)
                     {
-                        this.m_aEventSinkHelpers.RemoveAt(num);
-                        this.m_ConnectionPoint.Unadvise(_ICyleDorEvents_SinkHelper.m_dwCookie);
+                        this.m_aEventSinkHelpers.RemoveAt(index);
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                         if (count > 1)
                         {
                             break;
@@ -209,12 +209,12 @@ namespace SnapRec
                 {
                     this.Init();
                 }
-                SnapRec._ICyleDorEvents_SinkHelper _ICyleDorEvents_SinkHelper = new SnapRec._ICyleDorEvents_SinkHelper();
+                SnapRec._ICyleDorEvents_SinkHelper sinkHelper = new SnapRec._ICyleDorEvents_SinkHelper();
                 int dwCookie;
-                this.m_ConnectionPoint.Advise(_ICyleDorEvents_SinkHelper, out dwCookie);
-                _ICyleDorEvents_SinkHelper.m_dwCookie = dwCookie;
-                _ICyleDorEvents_SinkHelper.m_JobListChangedDelegate = AddHandler;
-                this.m_aEventSinkHelpers.Add(_ICyleDorEvents_SinkHelper);
+                this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+                sinkHelper.m_dwCookie = dwCookie;
+                sinkHelper.m_JobListChangedDelegate = AddHandler;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
             {
@@ -235,13 +235,13 @@ namespace SnapRec
                     return;
                 }
                 int count = this.m_aEventSinkHelpers.Count;
-                for (int num = 0; num < count; num++)
+                for (int index = 0; index < count; index++)
                 {
-                    SnapRec._ICyleDorEvents_SinkHelper _ICyleDorEvents_SinkHelper = (SnapRec._ICyleDorEvents_SinkHelper)this.m_aEventSinkHelpers[num];
-                    if (_ICyleDorEvents_SinkHelper.m_JobListChangedDelegate != null && _ICyleDorEvents_SinkHelper.m_JobListChangedDelegate == RemoveHandler)
+                    SnapRec._ICyleDorEvents_SinkHelper sinkHelper = (SnapRec._ICyleDorEvents_SinkHelper)this.m_aEventSinkHelpers[index];
+                    if (sinkHelper.m_JobListChangedDelegate != null && sinkHelper.m_JobListChangedDelegate == RemoveHandler)
                     {
-                        this.m_aEventSinkHelpers.RemoveAt(num);
-                        this.m_ConnectionPoint.Unadvise(_ICyleDorEvents_SinkHelper.m_dwCookie);
+                        this.m_aEventSinkHelpers.RemoveAt(index);
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                         if (count > 1)
                         {
                             break;
@@ -270,12 +270,12 @@ namespace SnapRec
                 {
                     this.Init();
                 }
-                SnapRec._ICyleDorEvents_SinkHelper _ICyleDorEvents_SinkHelper = new SnapRec._ICyleDorEvents_SinkHelper();
+                SnapRec._ICyleDorEvents_SinkHelper sinkHelper = new SnapRec._ICyleDorEvents_SinkHelper();
                 int dwCookie;
-                this.m_ConnectionPoint.Advise(_ICyleDorEvents_SinkHelper, out dwCookie);
-                _ICyleDorEvents_SinkHelper.m_dwCookie = dwCookie;
-                _ICyleDorEvents_SinkHelper.m_JobEndedDelegate = AddHandler;
-                this.m_aEventSinkHelpers.Add(_ICyleDorEvents_SinkHelper);
+                this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+                sinkHelper.m_dwCookie = dwCookie;
+                sinkHelper.m_JobEndedDelegate = AddHandler;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
             {
@@ -295,13 +295,13 @@ namespace SnapRec
                     return;
                 }
                 int count = this.m_aEventSinkHelpers.Count;
-                for (int num = 0; num < count; num++)
+                for (int index = 0; index < count; index++)
                 {
-                    SnapRec._ICyleDorEvents_SinkHelper _ICyleDorEvents_SinkHelper = (SnapRec._ICyleDorEvents_SinkHelper)this.m_aEventSinkHelpers[num];
-                    if (_ICyleDorEvents_SinkHelper.m_JobEndedDelegate != null && _ICyleDorEvents_SinkHelper.m_JobEndedDelegate == RemoveHandler)
+                    SnapRec._ICyleDorEvents_SinkHelper sinkHelper = (SnapRec._ICyleDorEvents_SinkHelper)this.m_aEventSinkHelpers[index];
+                    if (sinkHelper.m_JobEndedDelegate != null && sinkHelper.m_JobEndedDelegate == RemoveHandler)
                     {
-                        this.m_aEventSinkHelpers.RemoveAt(num);
-                        this.m_ConnectionPoint.Unadvise(_ICyleDorEvents_SinkHelper.m_dwCookie);
+                        this.m_aEventSinkHelpers.RemoveAt(index);
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                         if (count > 1)
                         {
                             break;
@@ -330,12 +330,12 @@ namespace SnapRec
                 {
                     this.Init();
                 }
-                SnapRec._ICyleDorEvents_SinkHelper _ICyleDorEvents_SinkHelper = new SnapRec._ICyleDorEvents_SinkHelper();
+                SnapRec._ICyleDorEvents_SinkHelper sinkHelper = new SnapRec._ICyleDorEvents_SinkHelper();
                 int dwCookie;
-                this.m_ConnectionPoint.Advise(_ICyleDorEvents_SinkHelper, out dwCookie);
-                _ICyleDorEvents_SinkHelper.m_dwCookie = dwCookie;
-                _ICyleDorEvents_SinkHelper.m_JobStartedDelegate = AddHandler;
-                this.m_aEventSinkHelpers.Add(_ICyleDorEvents_SinkHelper);
+                this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+                sinkHelper.m_dwCookie = dwCookie;
+                sinkHelper.m_JobStartedDelegate = AddHandler;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
             {
@@ -355,13 +355,13 @@ namespace SnapRec
                     return;
                 }
                 int count = this.m_aEventSinkHelpers.Count;
-                for (int num = 0; num < count; num++)
+                for (int index = 0; index < count; index++)
                 {
-                    SnapRec._ICyleDorEvents_SinkHelper _ICyleDorEvents_SinkHelper = (SnapRec._ICyleDorEvents_SinkHelper)this.m_aEventSinkHelpers[num];
-                    if (_ICyleDorEvents_SinkHelper.m_JobStartedDelegate != null && _ICyleDorEvents_SinkHelper.m_JobStartedDelegate == RemoveHandler)
+                    SnapRec._ICyleDorEvents_SinkHelper sinkHelper = (SnapRec._ICyleDorEvents_SinkHelper)this.m_aEventSinkHelpers[index];
+                    if (sinkHelper.m_JobStartedDelegate != null && sinkHelper.m_JobStartedDelegate == RemoveHandler)
                     {
-                        this.m_aEventSinkHelpers.RemoveAt(num);
-                        this.m_ConnectionPoint.Unadvise(_ICyleDorEvents_SinkHelper.m_dwCookie);
+                        this.m_aEventSinkHelpers.RemoveAt(index);
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                         if (count > 1)
                         {
                             break;
@@ -390,12 +390,12 @@ namespace SnapRec
                 {
                     this.Init();
                 }
-                SnapRec._ICyleDorEvents_SinkHelper _ICyleDorEvents_SinkHelper = new SnapRec._ICyleDorEvents_SinkHelper();
+                SnapRec._ICyleDorEvents_SinkHelper sinkHelper = new SnapRec._ICyleDorEvents_SinkHelper();
                 int dwCookie;
-                this.m_ConnectionPoint.Advise(_ICyleDorEvents_SinkHelper, out dwCookie);
-                _ICyleDorEvents_SinkHelper.m_dwCookie = dwCookie;
-                _ICyleDorEvents_SinkHelper.m_JobImminentDelegate = AddHandler;
-                this.m_aEventSinkHelpers.Add(_ICyleDorEvents_SinkHelper);
+                this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+                sinkHelper.m_dwCookie = dwCookie;
+                sinkHelper.m_JobImminentDelegate = AddHandler;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
             {
@@ -415,13 +415,13 @@ namespace SnapRec
                     return;
                 }
                 int count = this.m_aEventSinkHelpers.Count;
-                for (int num = 0; num < count; num++)
+                for (int index = 0; index < count; index++)
                 {
-                    SnapRec._ICyleDorEvents_SinkHelper _ICyleDorEvents_SinkHelper = (SnapRec._ICyleDorEvents_SinkHelper)this.m_aEventSinkHelpers[num];
-                    if (_ICyleDorEvents_SinkHelper.m_JobImminentDelegate != null && _ICyleDorEvents_SinkHelper.m_JobImminentDelegate == RemoveHandler)
+                    SnapRec._ICyleDorEvents_SinkHelper sinkHelper = (SnapRec._ICyleDorEvents_SinkHelper)this.m_aEventSinkHelpers[index];
+                    if (sinkHelper.m_JobImminentDelegate != null && sinkHelper.m_JobImminentDelegate == RemoveHandler)
                     {
-                        this.m_aEventSinkHelpers.RemoveAt(num);
-                        this.m_ConnectionPoint.Unadvise(_ICyleDorEvents_SinkHelper.m_dwCookie);
+                        this.m_aEventSinkHelpers.RemoveAt(index);
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                         if (count > 1)
                         {
                             break;
@@ -450,12 +450,12 @@ namespace SnapRec
                 {
                     this.Init();
                 }
-                SnapRec._ICyleDorEvents_SinkHelper _ICyleDorEvents_SinkHelper = new SnapRec._ICyleDorEvents_SinkHelper();
+                SnapRec._ICyleDorEvents_SinkHelper sinkHelper = new SnapRec._ICyleDorEvents_SinkHelper();
                 int dwCookie;
-                this.m_ConnectionPoint.Advise(_ICyleDorEvents_SinkHelper, out dwCookie);
-                _ICyleDorEvents_SinkHelper.m_dwCookie = dwCookie;
-                _ICyleDorEvents_SinkHelper.m_DeviceChangeDelegate = AddHandler;
-                this.m_aEventSinkHelpers.Add(_ICyleDorEvents_SinkHelper);
+                this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+                sinkHelper.m_dwCookie = dwCookie;
+                sinkHelper.m_DeviceChangeDelegate = AddHandler;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
             {
@@ -475,13 +475,13 @@ namespace SnapRec
                     return;
                 }
                 int count = this.m_aEventSinkHelpers.Count;
-                for (int num = 0; num < count; num++)
+                for (int index = 0; index < count; index++)
                 {
-                    SnapRec._ICyleDorEvents_SinkHelper _ICyleDorEvents_SinkHelper = (SnapRec._ICyleDorEvents_SinkHelper)this.m_aEventSinkHelpers[num];
-                    if (_ICyleDorEvents_SinkHelper.m_DeviceChangeDelegate != null && _ICyleDorEvents_SinkHelper.m_DeviceChangeDelegate == RemoveHandler)
+                    SnapRec._ICyleDorEvents_SinkHelper sinkHelper = (SnapRec._ICyleDorEvents_SinkHelper)this.m_aEventSinkHelpers[index];
+                    if (sinkHelper.m_DeviceChangeDelegate != null && sinkHelper.m_DeviceChangeDelegate == RemoveHandler)
                     {
-                        this.m_aEventSinkHelpers.RemoveAt(num);
-                        this.m_ConnectionPoint.Unadvise(_ICyleDorEvents_SinkHelper.m_dwCookie);
+                        this.m_aEventSinkHelpers.RemoveAt(index);
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                         if (count > 1)
                         {
                             break;
@@ -518,9 +518,9 @@ namespace SnapRec
             {
                 if (this.m_ConnectionPoint != null)
                 {
-                    foreach (SnapRec._ICyleDorEvents_SinkHelper _ICyleDorEvents_SinkHelper in this.m_aEventSinkHelpers)
+                    foreach (SnapRec._ICyleDorEvents_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
                     {
-                        this.m_ConnectionPoint.Unadvise(_ICyleDorEvents_SinkHelper.m_dwCookie);
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                     }
                     Marshal.ReleaseComObject(this.m_ConnectionPoint);
                     this.m_ConnectionPoint = null;
