@@ -37,7 +37,7 @@ namespace SnapRec {
     public void NewPreviewMetadata(string metadata) {
       // The field is public and can be cleared at any time, so the null test and the invoke read
       // it twice; a handler removed between the two reads can still surface as a null call here.
-      if ((this.m_NewPreviewMetadataDelegate != null)) {
+      if (this.m_NewPreviewMetadataDelegate != null) {
         this.m_NewPreviewMetadataDelegate(metadata);
         return;
       }
@@ -48,35 +48,35 @@ namespace SnapRec {
     /// own.
     /// </summary>
     public void JobChanged(SnapRec.CRecordJob job, SnapRec.JobChange change) {
-      if ((this.m_JobChangedDelegate != null)) {
+      if (this.m_JobChangedDelegate != null) {
         this.m_JobChangedDelegate(job, change);
         return;
       }
     }
     
     public void JobListChanged(SnapRec.JobEvent jobEvent) {
-      if ((this.m_JobListChangedDelegate != null)) {
+      if (this.m_JobListChangedDelegate != null) {
         this.m_JobListChangedDelegate(jobEvent);
         return;
       }
     }
     
     public void JobEnded(SnapRec.CRecordJob job) {
-      if ((this.m_JobEndedDelegate != null)) {
+      if (this.m_JobEndedDelegate != null) {
         this.m_JobEndedDelegate(job);
         return;
       }
     }
     
     public void JobStarted(SnapRec.CRecordJob job) {
-      if ((this.m_JobStartedDelegate != null)) {
+      if (this.m_JobStartedDelegate != null) {
         this.m_JobStartedDelegate(job);
         return;
       }
     }
     
     public void JobImminent(SnapRec.CRecordJob job) {
-      if ((this.m_JobImminentDelegate != null)) {
+      if (this.m_JobImminentDelegate != null) {
         this.m_JobImminentDelegate(job);
         return;
       }
@@ -86,7 +86,7 @@ namespace SnapRec {
     /// Carries no arguments, so handlers must query the device manager again to learn what changed.
     /// </summary>
     public void DeviceChange() {
-      if ((this.m_DeviceChangeDelegate != null)) {
+      if (this.m_DeviceChangeDelegate != null) {
         this.m_DeviceChangeDelegate();
         return;
       }
